@@ -1,0 +1,31 @@
+using UnityEngine;
+
+public class btn_boosts : MonoBehaviour {
+	public Transform MyPanel;
+		GameObject[] GUIpanelObj;
+		/// <summary>
+		/// Clears every GUIPanel-tagged object so only one panel is open.
+		/// </summary>
+		void delAllGUIpanel(){
+		GUIpanelObj =  GameObject.FindGameObjectsWithTag("GUIPanel");
+		for(int i =0 ; i < GUIpanelObj.Length; i++){
+			Destroy(GUIpanelObj[i]);
+		}
+	}
+	void OnMouseDown(){
+		if(PlayerPrefs.GetInt("Music Setting") == 0){
+			audio.Play();
+		}
+		renderer.material.color = Color.red;
+	}
+	
+	void OnMouseUp(){
+		renderer.material.color = Color.white;
+		delAllGUIpanel();
+		Transform GUISetting = (Transform)Instantiate(MyPanel, 
+		new Vector3(0f,0.57f,-8.5f), Quaternion.identity);		
+		// Tagging it GUIPanel lets the next menu button remove it.
+		GUISetting.transform.tag = "GUIPanel";
+		GUISetting.gameObject.name = "BoostsPanel";
+	}
+}

@@ -1,0 +1,30 @@
+using UnityEngine;
+
+public class btn_moneyInSelect : MonoBehaviour {
+	public Transform MyPanel;
+	GameObject[] GUIpanelObj;
+	void delAllGUIpanel(){
+		GUIpanelObj =  GameObject.FindGameObjectsWithTag("GUIPanel");
+		for(int i =0 ; i < GUIpanelObj.Length; i++){
+			Destroy(GUIpanelObj[i]);
+		}
+	}	
+	void OnMouseDown(){
+		if(PlayerPrefs.GetInt("Music Setting") == 0){
+			audio.Play();
+		}
+		renderer.material.color = Color.red;
+	}
+	
+	void OnMouseUp(){
+		renderer.material.color = Color.white;
+		delAllGUIpanel();
+		Transform GUISetting = (Transform)Instantiate(MyPanel, 
+		new Vector3(-10f,0.57f,-8.5f), Quaternion.identity);
+		// Forces the instance active whatever the prefab's saved state.
+		GUISetting.active = true;
+		// Tagged GUIPanel so it is cleared on the next switch.
+		GUISetting.transform.tag = "GUIPanel";
+		GUISetting.gameObject.name = "BankPanel";
+	}
+}
