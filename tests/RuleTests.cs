@@ -1,0 +1,71 @@
+using UnityEngine;
+using Xunit;
+using static Play;
+
+// The rules that the jobs rest on, at their branches.
+public class RuleTests {
+	[Theory]
+	[InlineData(0, true)]
+	[InlineData(1, false)]
+	public void ClickSoundPlaysOnlyWhileMusicSettingIs0(int music, bool sounds) {
+		Begin("Ingame");
+		Crash();
+		Wait(0.1f);
+		PlayerPrefs.SetInt("Music Setting", music);
+		Press("btn_shareFB");
+		Assert.Equal(Color.red, Find("btn_shareFB").renderer.material.color);
+		Release("btn_shareFB");
+		Assert.Equal(sounds, Find("btn_shareFB").audio.isPlaying);
+		Assert.Equal(Color.white, Find("btn_shareFB").renderer.material.color);
+		Assert.Equal("Ingame", Application.loadedLevelName);
+	}
+
+	[Theory]
+	[InlineData(true)]
+	[InlineData(false)]
+	public void WallOfTheProtagonistsColourScoresAndAnotherEndsTheRun(bool matching) {
+		Begin("Ingame");
+		Wait(0.1f);
+		Transform wall = Wall(matching);
+		MoveTo(wall.position.x);
+		Until(() => !Host.Live().Contains(wall.gameObject));
+		Assert.Equal(matching ? "1" : "", Hero().name);
+		Assert.Equal(matching ? "Checked" : "Game Over", Hero().tag);
+		Assert.Equal(matching ? 1 : 0, Time.timeScale);
+		Wait(1f / 30);
+		Assert.Equal(matching ? "Checked" : "Game Over", Text("PlayerStatus"));
+	}
+
+	[Fact]
+	public void EndPanelOpensOnlyOnce() {
+		Begin("Ingame");
+		Crash();
+		Wait(1);
+		Assert.Single(GameObject.FindGameObjectsWithTag("Game Over"), obj => obj.name == "Game Over");
+		Assert.Equal(0.1f, Time.timeScale);
+	}
+
+	[Fact]
+	public void SavedBestStaysWhenTheNewScoreIsLower() {
+		Begin("Ingame");
+		PlayerPrefs.SetInt("Game Score", 5);
+		Crash();
+		Wait(0.1f);
+		Assert.Equal(5, PlayerPrefs.GetInt("Game Score"));
+		Assert.Equal("SCORE 0", Text("FinalScore"));
+		Assert.Equal("BEST 5", Text("FinalBest"));
+	}
+
+	[Fact]
+	public void NoAdOfAKindWhoseFlagIsOff() {
+		AndroidAdMobController ads = SA_Singleton<AndroidAdMobController>.instance;
+		int banners = ads.banners.Count, requests = ads.interstitialRequests;
+		Begin("MainMenu");
+		dorretix_AdMob admob = Script<dorretix_AdMob>("dorretix_AdMob");
+		admob.isFootAd = false;
+		admob.isPopup = false;
+		Wait(1f / 30);
+		Assert.Equal(GADBannerSize.BANNER, Assert.Single(ads.banners.GetRange(banners, ads.banners.Count - banners)).size);
+		Assert.Equal(requests, ads.interstitialRequests);
+	}
+}
