@@ -80,8 +80,8 @@ public static class Scenes {
 		Button<btn_high_core>(null, 1, 3).MyPanel = highScore;
 		Button<btn_objective>(null, 2, 3).MyPanel = objectives;
 		Button<btn_setting>(null, 3, 3).MyPanel = settings;
-		Object.Instantiate(tapStart, new Vector3(0, 1.55f, -8.5f), Quaternion.identity);
-		Object.Instantiate(tapSelect, new Vector3(-10, 0.45f, -8.5f), Quaternion.identity);
+		Object.Instantiate(tapStart, new Vector3(0, 1.55f, -8.5f), Quaternion.identity).name = "TapStart";
+		Object.Instantiate(tapSelect, new Vector3(-10, 0.45f, -8.5f), Quaternion.identity).name = "TapSelect";
 		GameObject sound = Make("SoundManager", null, 0, 0, 0);
 		sound.AddComponent<AudioSource>();
 		sound.AddComponent<SoundManager>();

@@ -108,11 +108,11 @@ public class JobTests {
 	public void ResetPurchasePaysBackFiftyALevelOverSeveralKeysAndZeroesAllTwelve() {
 		string[] keys = { "BoostsCloak", "BoostsMagnet", "BoostsShield", "BoostsSlowMo", "Amor", "Boots", "Coat", "Sword", "UpgradeCloak", "UpgradeMagnet", "UpgradeShield", "UpgradeSlowMo" };
 		Begin("MainMenu");
-		for (int i = 0; i < keys.Length; i++) PlayerPrefs.SetInt(keys[i], i % 3);
+		for (int i = 0; i < keys.Length; i++) PlayerPrefs.SetInt(keys[i], i % 3 + 1);
 		PlayerPrefs.SetInt("Game Money", 10);
 		Click("btn_setting");
 		Click("ResetPurchase");
-		Assert.Equal(10 + 12 * 50, PlayerPrefs.GetInt("Game Money"));
+		Assert.Equal(10 + 24 * 50, PlayerPrefs.GetInt("Game Money"));
 		foreach (string key in keys) Assert.Equal(0, PlayerPrefs.GetInt(key));
 	}
 
@@ -152,7 +152,7 @@ public class JobTests {
 		Host.Frame(1);
 		Assert.Equal(0.31f, play.localScale.x, 4);
 		Assert.Equal(0.07f, play.localScale.y, 4);
-		while (play.localScale.x <= 0.35f) Host.Frame(1);
+		for (int i = 0; i < 10 && play.localScale.x <= 0.35f; i++) Host.Frame(1);
 		Host.Frame(1);
 		Assert.Equal(new Vector3(0.34f, 0.1f, 1), play.localScale);
 	}

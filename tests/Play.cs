@@ -56,7 +56,8 @@ public static class Play {
 	public static GameObject Collector() { return GameObject.FindGameObjectWithTag("Coin"); }
 
 	public static void MoveTo(float x) {
-		while (Hero().transform.position.x != x) Swipe(Hero().transform.position.x < x);
+		for (int i = 0; i < 2 && Hero().transform.position.x != x; i++) Swipe(Hero().transform.position.x < x);
+		Assert.Equal(x, Hero().transform.position.x);
 	}
 
 	// The wall of the current team whose colour is (or is not) the protagonist's.
