@@ -158,7 +158,7 @@ public class JobTests {
 	}
 
 	[Fact]
-	public void TheRunMovesSwipesCollectsAndScores() {
+	public void TheRunMovesSwipesCollectsScoresAndEndsOnAWallOfAnotherColour() {
 		Begin("Ingame");
 		Wait(1f / 30);
 		Assert.Equal("Game Started", Text("GameStatus"));
@@ -193,6 +193,15 @@ public class JobTests {
 		Assert.Equal("1", Text("Score"));
 		Assert.DoesNotContain(team.gameObject, Host.Live());
 		Assert.NotEqual(team, Script<ObstBorn>("Obstacle"));
+
+		MoveTo(Wall(false).position.x);
+		Until(() => Hero().tag == "Game Over");
+		Assert.Equal("1", Hero().name);
+		Assert.Equal(0, Time.timeScale);
+		Wait(1f / 30);
+		Assert.Equal("Game Over", Text("PlayerStatus"));
+		Assert.Equal("Game Over", Find("Game Over").tag);
+		Assert.Equal(0.1f, Time.timeScale);
 	}
 
 	[Fact]

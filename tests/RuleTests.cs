@@ -20,22 +20,6 @@ public class RuleTests {
 		Assert.Equal("Ingame", Application.loadedLevelName);
 	}
 
-	[Theory]
-	[InlineData(true)]
-	[InlineData(false)]
-	public void WallOfTheProtagonistsColourScoresAndAnotherEndsTheRun(bool matching) {
-		Begin("Ingame");
-		Wait(0.1f);
-		Transform wall = Wall(matching);
-		MoveTo(wall.position.x);
-		Until(() => !Host.Live().Contains(wall.gameObject));
-		Assert.Equal(matching ? "1" : "", Hero().name);
-		Assert.Equal(matching ? "Checked" : "Game Over", Hero().tag);
-		Assert.Equal(matching ? 1 : 0, Time.timeScale);
-		Wait(1f / 30);
-		Assert.Equal(matching ? "Checked" : "Game Over", Text("PlayerStatus"));
-	}
-
 	[Fact]
 	public void EndPanelOpensOnlyOnce() {
 		Begin("Ingame");
