@@ -169,17 +169,21 @@ public class JobTests {
 		Material[] colours = System.Array.ConvertAll(team.ObstcaleOBJ, wall => wall.renderer.material);
 		Assert.Equal(3, new HashSet<Material>(colours).Count);
 		foreach (Transform wall in team.ObstcaleOBJ) {
-			Assert.Equal(wall.renderer.material == team.SourceObstColor[1], !wall.GetChild(0).gameObject.active);
+			Assert.Equal(wall.renderer.material == team.SourceObstColor[1], !wall.GetChild(0).gameObject.active && !wall.GetChild(1).gameObject.active);
 		}
 		Assert.Null(Find("Enemy"));
-		float road = Find("Road").transform.position.z, obstacle = team.transform.position.z, speed = team.GetComponent<Obstacle>().velocity;
+		Road road = Script<Road>("Road");
+		Obstacle mover = team.GetComponent<Obstacle>();
+		float roadZ = road.transform.position.z, roadSpeed = road.velocity, teamZ = mover.transform.position.z, teamSpeed = mover.velocity;
 		Swipe(true);
 		Assert.Equal(2, Hero().transform.position.x);
 		Assert.Equal(1, Collector().transform.position.x);
-		Assert.True(Find("Road").transform.position.z < road && team.transform.position.z > obstacle && team.GetComponent<Obstacle>().velocity > speed);
+		Assert.True(road.transform.position.z < roadZ && road.velocity > roadSpeed);
+		Assert.True(mover.transform.position.z > teamZ && mover.velocity > teamSpeed);
 
 		Until(() => Find("Coin") != null);
 		GameObject coin = Find("Coin");
+		Assert.InRange(Script<CoinBorn>("CoinBorn").BornIntervalTime, 4.9f, 5);
 		MoveTo(2 * coin.transform.position.x);
 		Until(() => Collector().name == "C");
 		Wait(1f / 30);
