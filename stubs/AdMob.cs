@@ -10,9 +10,9 @@ public class SA_Singleton<T> where T : class, new() {
 	public static T instance { get { return created ?? (created = new T()); } }
 }
 
-public enum GoogleGender { Unknown, Male, Female }
+public enum GoogleGender { Male }
 
-public enum AndroidMonth { JANUARY, FEBRUARY, MARCH, APRIL, MAY, JUNE, JULY, AUGUST, SEPTEMBER, OCTOBER, NOVEMBER, DECEMBER }
+public enum AndroidMonth { MARCH }
 
 public enum GADBannerSize { BANNER, SMART_BANNER }
 
