@@ -52,14 +52,14 @@ public static class Program {
 		return ", " + material.name + " " + material.color + (material.mainTexture == null ? "" : " showing " + material.mainTexture.name);
 	}
 
-	// Name, tag, text, material or texture, the position of what moves and whether its sound played
-	// since the last look; then its live children, indented.
+	// Name, tag, text, material or texture, the position of a top object or of what collides, and
+	// whether its sound played since the last look; then its live children, indented.
 	static void Look(GameObject obj, string indent) {
 		string line = indent + "\"" + obj.name + "\"" + (obj.tag == "Untagged" ? "" : " tagged " + obj.tag);
 		TextMesh text = obj.GetComponent<TextMesh>();
 		if (text != null) line += ", text \"" + text.text + "\"";
 		line += Paint(obj);
-		if (obj.GetComponent<Collider>() != null || obj.GetComponent<Road>() != null) line += ", at " + obj.transform.position;
+		if (indent == "" || obj.GetComponent<Collider>() != null) line += ", at " + obj.transform.position;
 		if (obj.GetComponent<ButtonDynamic>() != null) line += ", scale " + obj.transform.localScale;
 		if (obj.audio != null && obj.audio.isPlaying) {
 			line += ", sound played";
