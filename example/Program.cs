@@ -29,10 +29,9 @@ public static class Program {
 				Host.Release(target, 0);
 				System.Console.WriteLine("released " + argument + Paint(target));
 			} else if (words[0] == "swipe" && (argument == "left" || argument == "right")) {
-				Host.Press(null, 100);
-				Host.Release(null, argument == "left" ? 50 : 150);
+				Swipe(argument == "left");
 			} else if (words[0] == "wait" && float.TryParse(argument, NumberStyles.Float, CultureInfo.InvariantCulture, out seconds)) {
-				for (int i = 0; i < System.Math.Round(seconds * 30); i++) Host.Frame(1f / 30);
+				Wait(seconds);
 			} else if (words[0] == "look") {
 				foreach (GameObject obj in Host.Live()) {
 					if (obj.transform.parent == null) Look(obj, "");
@@ -42,6 +41,16 @@ public static class Program {
 				System.Console.WriteLine("unknown command: " + line.Trim());
 			}
 		}
+	}
+
+	// A press and a release with the release left (or right) of the press.
+	public static void Swipe(bool left) {
+		Host.Press(null, 100);
+		Host.Release(null, left ? 50 : 150);
+	}
+
+	public static void Wait(float seconds) {
+		for (int i = 0; i < System.Math.Round(seconds * 30); i++) Host.Frame(1f / 30);
 	}
 
 	static string Paint(GameObject obj) {

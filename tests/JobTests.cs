@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 using static Play;
+using static Program;
 
 // One test for each job of ../shared/jobs.md, in its order.
 public class JobTests {

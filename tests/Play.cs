@@ -1,6 +1,7 @@
 using System;
 using UnityEngine;
 using Xunit;
+using static Program;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
@@ -27,10 +28,6 @@ public static class Play {
 		return null;
 	}
 
-	public static void Wait(float seconds) {
-		for (int i = 0; i < Math.Round(seconds * 30); i++) Host.Frame(1f / 30);
-	}
-
 	public static void Until(Func<bool> done) {
 		for (int i = 0; i < 600 && !done(); i++) Host.Frame(1f / 30);
 		Assert.True(done());
@@ -45,16 +42,11 @@ public static class Play {
 		Release(name);
 	}
 
-	// A swipe toward +x is "left" in CharCtroler.
-	public static void Swipe(bool left) {
-		Host.Press(null, 100);
-		Host.Release(null, left ? 50 : 150);
-	}
-
 	public static GameObject Hero() { return GameObject.FindGameObjectWithTag("Checked") ?? GameObject.FindGameObjectWithTag("Game Over"); }
 
 	public static GameObject Collector() { return GameObject.FindGameObjectWithTag("Coin"); }
 
+	// A swipe toward +x is "left" in CharCtroler.
 	public static void MoveTo(float x) {
 		for (int i = 0; i < 2 && Hero().transform.position.x != x; i++) Swipe(Hero().transform.position.x < x);
 		Assert.Equal(x, Hero().transform.position.x);

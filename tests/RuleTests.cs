@@ -1,6 +1,7 @@
 using UnityEngine;
 using Xunit;
 using static Play;
+using static Program;
 
 // The rules that the jobs rest on, at their branches.
 public class RuleTests {
