@@ -56,8 +56,8 @@ public static class Program {
 	static string Paint(GameObject obj) {
 		Renderer renderer = obj.renderer;
 		if (renderer == null) return "";
-		if (renderer.material == null) return ", no material";
-		Material material = renderer.material;
+		if (renderer.sharedMaterial == null) return ", no material";
+		Material material = renderer.sharedMaterial;
 		return ", " + material.name + " " + material.color + (material.mainTexture == null ? "" : " showing " + material.mainTexture.name);
 	}
 

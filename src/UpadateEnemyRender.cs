@@ -3,9 +3,9 @@ using UnityEngine;
 public class UpadateEnemyRender : MonoBehaviour {
 	public Material RedMaterial;
 	void Update () {
-		// Compares material references; reading renderer.material returns this object's own
-		// instance.
-		if (renderer.material == RedMaterial) {
+		// Compares material references; sharedMaterial is the asset itself, where reading
+		// renderer.material would return this object's own instance.
+		if (renderer.sharedMaterial == RedMaterial) {
 		
 			active = false;
 			Debug.Log("False");

@@ -167,10 +167,10 @@ public class JobTests {
 		Assert.Equal(new Vector3(0, 0, -5), Find("Obstacle").transform.position);
 		Wait(1f / 30);
 		ObstBorn team = Script<ObstBorn>("Obstacle");
-		Material[] colours = System.Array.ConvertAll(team.ObstcaleOBJ, wall => wall.renderer.material);
-		Assert.Equal(3, new HashSet<Material>(colours).Count);
+		Color[] colours = System.Array.ConvertAll(team.ObstcaleOBJ, wall => wall.renderer.material.color);
+		Assert.Equal(3, new HashSet<Color>(colours).Count);
 		foreach (Transform wall in team.ObstcaleOBJ) {
-			Assert.Equal(wall.renderer.material == team.SourceObstColor[1], !wall.GetChild(0).gameObject.active && !wall.GetChild(1).gameObject.active);
+			Assert.Equal(wall.renderer.material.color == team.SourceObstColor[1].color, !wall.GetChild(0).gameObject.active && !wall.GetChild(1).gameObject.active);
 		}
 		Assert.Null(Find("Enemy"));
 		Road road = Script<Road>("Road");
@@ -223,9 +223,9 @@ public class JobTests {
 		Assert.Equal("SCORE 2", Text("FinalScore"));
 		Assert.Equal("BEST 2", Text("FinalBest"));
 		GameCounter counter = Script<GameCounter>("Game Over");
-		Assert.Equal(counter.StarMaterial[0], Find("Star1").renderer.material);
-		Assert.Equal(counter.StarMaterial[1], Find("Star2").renderer.material);
-		Assert.Null(Find("Star3").renderer.material);
+		Assert.Equal(counter.StarMaterial[0], Find("Star1").renderer.sharedMaterial);
+		Assert.Equal(counter.StarMaterial[1], Find("Star2").renderer.sharedMaterial);
+		Assert.Null(Find("Star3").renderer.sharedMaterial);
 	}
 
 	[Fact]
