@@ -17,8 +17,10 @@ public class GameCounter : MonoBehaviour {
 		Star[1].renderer.material = null;
 		Star[2].renderer.material = null;
 		// Score and coins are name lengths of the "Game Over" and "Coin" tagged objects. Both must
-		// exist, or .name throws.
-		string score = GameObject.FindGameObjectWithTag("Game Over").name;
+		// exist, or .name throws. This end panel carries the "Game Over" tag too, so the player is
+		// the tagged object that is not this one.
+		GameObject[] gameOver = GameObject.FindGameObjectsWithTag("Game Over");
+		string score = (gameOver[0] != gameObject ? gameOver[0] : gameOver[1]).name;
 		int  GameScore = score.Length;
 		string count_coin = GameObject.FindGameObjectWithTag("Coin").name;
 		// Ten coins per character, so a six-character name adds 60.

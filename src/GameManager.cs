@@ -42,7 +42,8 @@ public class GameManager : MonoBehaviour {
 	}
 	
 	void DrawGUI(){
-		// Skipped while paused. The "Game Over" tag is what GameCounter looks up.
+		// Skipped while paused. The panel shares the player's "Game Over" tag, and GameCounter looks
+		// the player up past it.
 		if(GameStatus.text != "Game Pause"){
 			Transform EndGUI = (Transform)Instantiate(GUIEnd, 
 			new Vector3(this.transform.position.x,this.transform.position.y,this.transform.position.z - 2), Quaternion.identity);
