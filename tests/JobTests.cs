@@ -46,6 +46,7 @@ public class JobTests {
 		Click("btn_setting");
 		Assert.True(Find("btn_setting").audio.isPlaying);
 		Wait(0.1f);
+		Assert.Equal(1, Find("SoundManager").audio.starts);
 		Assert.Equal("SoundOn", Find("MusicSetting").renderer.material.mainTexture.name);
 		Click("MusicSetting");
 		Click("SFXSetting");
