@@ -63,7 +63,7 @@ public class GameManager : MonoBehaviour {
 		GameScoreText.text = GameScoreInt.ToString();
 	}
 	void GameCoin(int crtCoin){
-		GameScoreText.text = GameCoinInt.ToString();
+		GameCoinText.text = GameCoinInt.ToString();
 	}
 	
 }
