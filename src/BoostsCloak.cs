@@ -36,9 +36,9 @@ public class BoostsCloak : MonoBehaviour {
 		gameObject.renderer.material.color = Color.white;
 	}
 	
-	void userBuyBoostsCloak(int timescore)
+	void userBuyBoostsCloak(int level)
 	{
-		PlayerPrefs.SetInt("BoostsCloak", timescore);
+		PlayerPrefs.SetInt("BoostsCloak", level);
 	}
 	
 	int GetBoostsCloakLevel()

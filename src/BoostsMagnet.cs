@@ -35,8 +35,8 @@ public class BoostsMagnet : MonoBehaviour {
 	}
 
 
-	void userBuyBoostsMagnet(int timescore){
-		PlayerPrefs.SetInt("BoostsMagnet",timescore);
+	void userBuyBoostsMagnet(int level){
+		PlayerPrefs.SetInt("BoostsMagnet",level);
 	}
 	
 	int GetBoostsMagnetLevel(){

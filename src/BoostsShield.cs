@@ -34,8 +34,8 @@ public class BoostsShield : MonoBehaviour {
 	}
 	
 	
-	void userBuyBoostsShield(int timescore){
-		PlayerPrefs.SetInt("BoostsShield",timescore);
+	void userBuyBoostsShield(int level){
+		PlayerPrefs.SetInt("BoostsShield",level);
 	}
 	
 	int GetBoostsShieldLevel(){

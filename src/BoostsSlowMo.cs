@@ -32,8 +32,8 @@ public class BoostsSlowMo : MonoBehaviour {
 	}
 	
 	
-	void userBuyBoostsSlowMo(int timescore){
-		PlayerPrefs.SetInt("BoostsSlowMo",timescore);
+	void userBuyBoostsSlowMo(int level){
+		PlayerPrefs.SetInt("BoostsSlowMo",level);
 	}
 	
 	int GetBoostsSlowMoLevel(){

@@ -31,8 +31,8 @@ public class BuyAmor : MonoBehaviour {
 	void OnMouseUp(){
 		renderer.material.color = Color.white;
 	}
-	private void userBuyAmor(int timescore){
-		PlayerPrefs.SetInt("Amor",timescore);
+	private void userBuyAmor(int level){
+		PlayerPrefs.SetInt("Amor",level);
 	}
 	private int GetAmorLevel(){
 		return PlayerPrefs.GetInt("Amor");

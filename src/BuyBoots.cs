@@ -31,8 +31,8 @@ public class BuyBoots : MonoBehaviour {
 	void OnMouseUp(){
 		renderer.material.color = Color.white;
 	}
-	private void userBuyBoots(int timescore){
-		PlayerPrefs.SetInt("Boots",timescore);
+	private void userBuyBoots(int level){
+		PlayerPrefs.SetInt("Boots",level);
 	}
 	private int GetBootsLevel(){
 		return PlayerPrefs.GetInt("Boots");

@@ -31,8 +31,8 @@ public class BuyCoat : MonoBehaviour {
 	void OnMouseUp(){
 		renderer.material.color = Color.white;
 	}
-	private void userBuyCoat(int timescore){
-		PlayerPrefs.SetInt("Coat",timescore);
+	private void userBuyCoat(int level){
+		PlayerPrefs.SetInt("Coat",level);
 	}
 	private int GetCoatLevel(){
 		return PlayerPrefs.GetInt("Coat");

@@ -31,8 +31,8 @@ public class BuySword : MonoBehaviour {
 	void OnMouseUp(){
 		renderer.material.color = Color.white;
 	}
-	private void userBuySword(int timescore){
-		PlayerPrefs.SetInt("Sword",timescore);
+	private void userBuySword(int level){
+		PlayerPrefs.SetInt("Sword",level);
 	}
 	private int GetSwordLevel(){
 		return PlayerPrefs.GetInt("Sword");

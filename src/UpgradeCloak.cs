@@ -34,8 +34,8 @@ public class UpgradeCloak : MonoBehaviour {
 		renderer.material.color = Color.white;
 	}
 
-	private void userBuyUpgradeCloak (int timescore) {
-		PlayerPrefs.SetInt ("UpgradeCloak", timescore);
+	private void userBuyUpgradeCloak (int level) {
+		PlayerPrefs.SetInt ("UpgradeCloak", level);
 	}
 
 	private int GetUpgradeCloakLevel () {

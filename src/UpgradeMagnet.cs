@@ -34,8 +34,8 @@ public class UpgradeMagnet : MonoBehaviour {
 		renderer.material.color = Color.white;
 	}
 	
-	private void userBuyUpgradeMagnet (int timescore) {
-		PlayerPrefs.SetInt ("UpgradeMagnet", timescore);
+	private void userBuyUpgradeMagnet (int level) {
+		PlayerPrefs.SetInt ("UpgradeMagnet", level);
 	}
 	
 	private int GetUpgradeMagnetLevel () {

@@ -34,8 +34,8 @@ public class UpgradeShield : MonoBehaviour {
 		renderer.material.color = Color.white;
 	}
 	
-	private void userBuyUpgradeShield (int timescore) {
-		PlayerPrefs.SetInt ("UpgradeShield", timescore);
+	private void userBuyUpgradeShield (int level) {
+		PlayerPrefs.SetInt ("UpgradeShield", level);
 	}
 	
 	private int GetUpgradeShieldLevel () {

@@ -34,8 +34,8 @@ public class UpgradeSlowMo : MonoBehaviour {
 		renderer.material.color = Color.white;
 	}
 	
-	private void userBuyUpgradeSlowMo (int timescore) {
-		PlayerPrefs.SetInt ("UpgradeSlowMo", timescore);
+	private void userBuyUpgradeSlowMo (int level) {
+		PlayerPrefs.SetInt ("UpgradeSlowMo", level);
 	}
 	
 	private int GetUpgradeSlowMoLevel () {
