@@ -11,8 +11,8 @@ public class ObstBorn : MonoBehaviour {
 		// Removing each pick gives the three obstacles distinct colours, so RandObstColor needs at
 		// least three entries.
 		for(int i = 0 ; i < 3 ; i++){
-			int count_list = Random.Range(0,RandObstColor.Count) ;
-			ObstcaleOBJ[i].renderer.material = RandObstColor[count_list];
+			int rand_index = Random.Range(0,RandObstColor.Count) ;
+			ObstcaleOBJ[i].renderer.material = RandObstColor[rand_index];
 	
 			// Obstacles coloured like SourceObstColor[1] hide their first two children.
 			if(ObstcaleOBJ[i].renderer.material.color == SourceObstColor[1].color){
@@ -22,7 +22,7 @@ public class ObstBorn : MonoBehaviour {
 				ObstcaleOBJ[i].GetChild(0).active = true ;
 				ObstcaleOBJ[i].GetChild(1).active = true ;				
 			}		
-			RandObstColor.RemoveAt(count_list);
+			RandObstColor.RemoveAt(rand_index);
 		}
 		// Assigns the same list, not a copy.
 		if(RandObstColor.Count == 0){
