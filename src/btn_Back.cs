@@ -18,14 +18,14 @@ public class btn_Back : MonoBehaviour {
 		// Removes its own parent, then rebuilds the start and select panels tagged GUIPanel so
 		// menu buttons can clear them.
 		Destroy(MyParent.gameObject);
-		Transform GUISetting = (Transform)Instantiate(MyPanel, 
+		Transform StartPanel = (Transform)Instantiate(MyPanel, 
 		new Vector3(0,1.55f,-8.5f), Quaternion.identity);
-		GUISetting.transform.tag = "GUIPanel";
-		GUISetting.gameObject.name = "TapStart";
-		Transform GUISetting1 = (Transform)Instantiate(MyPanel1, 
+		StartPanel.transform.tag = "GUIPanel";
+		StartPanel.gameObject.name = "TapStart";
+		Transform SelectPanel = (Transform)Instantiate(MyPanel1, 
 		new Vector3(-10,0.45f,-8.5f), Quaternion.identity);
-		GUISetting1.transform.tag = "GUIPanel";
-		GUISetting1.gameObject.name = "TapSelect";
+		SelectPanel.transform.tag = "GUIPanel";
+		SelectPanel.gameObject.name = "TapSelect";
 
 		
 

@@ -22,10 +22,10 @@ public class btn_boosts : MonoBehaviour {
 	void OnMouseUp(){
 		renderer.material.color = Color.white;
 		delAllGUIpanel();
-		Transform GUISetting = (Transform)Instantiate(MyPanel, 
+		Transform Panel = (Transform)Instantiate(MyPanel, 
 		new Vector3(0f,0.57f,-8.5f), Quaternion.identity);		
 		// Tagging it GUIPanel lets the next menu button remove it.
-		GUISetting.transform.tag = "GUIPanel";
-		GUISetting.gameObject.name = "BoostsPanel";
+		Panel.transform.tag = "GUIPanel";
+		Panel.gameObject.name = "BoostsPanel";
 	}
 }

@@ -22,11 +22,11 @@ public class btn_high_core : MonoBehaviour {
 	void OnMouseUp(){
 		renderer.material.color = Color.white;
 		delAllGUIpanel();
-		Transform GUISetting = (Transform)Instantiate(MyPanel, 
+		Transform Panel = (Transform)Instantiate(MyPanel, 
 		new Vector3(0f,0.57f,-8.5f), Quaternion.identity);		
 		// Tagged GUIPanel so other menu buttons can clear it.
-		GUISetting.transform.tag = "GUIPanel";
-		GUISetting.gameObject.name = "HighScore";
+		Panel.transform.tag = "GUIPanel";
+		Panel.gameObject.name = "HighScore";
 	}
 
 }

@@ -30,11 +30,11 @@ public class btn_money : MonoBehaviour {
 	void OnMouseUp(){
 		renderer.material.color = Color.white;
 		delAllGUIpanel();
-		Transform GUISetting = (Transform)Instantiate(MyPanel, 
+		Transform Panel = (Transform)Instantiate(MyPanel, 
 		new Vector3(0f,0.57f,-8.5f), Quaternion.identity);
 		// The tag lets the next menu button destroy this panel.
-		GUISetting.transform.tag = "GUIPanel";
-		GUISetting.gameObject.name = "BankPanel";
+		Panel.transform.tag = "GUIPanel";
+		Panel.gameObject.name = "BankPanel";
 	}
 	int GetUserMoney(){
 		return PlayerPrefs.GetInt("Game Money");

@@ -19,12 +19,12 @@ public class btn_moneyInSelect : MonoBehaviour {
 	void OnMouseUp(){
 		renderer.material.color = Color.white;
 		delAllGUIpanel();
-		Transform GUISetting = (Transform)Instantiate(MyPanel, 
+		Transform Panel = (Transform)Instantiate(MyPanel, 
 		new Vector3(-10f,0.57f,-8.5f), Quaternion.identity);
 		// Forces the instance active whatever the prefab's saved state.
-		GUISetting.active = true;
+		Panel.active = true;
 		// Tagged GUIPanel so it is cleared on the next switch.
-		GUISetting.transform.tag = "GUIPanel";
-		GUISetting.gameObject.name = "BankPanel";
+		Panel.transform.tag = "GUIPanel";
+		Panel.gameObject.name = "BankPanel";
 	}
 }

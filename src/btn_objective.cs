@@ -22,10 +22,10 @@ public class btn_objective : MonoBehaviour {
 	void OnMouseUp(){
 		renderer.material.color = Color.white;
 		delAllGUIpanel();
-		Transform GUISetting = (Transform)Instantiate(MyPanel, 
+		Transform Panel = (Transform)Instantiate(MyPanel, 
 		new Vector3(0f,0.57f,-8.5f), Quaternion.identity);
 		// Tagged so a later panel switch removes it.
-		GUISetting.transform.tag = "GUIPanel";
-		GUISetting.gameObject.name = "ObjPanel";
+		Panel.transform.tag = "GUIPanel";
+		Panel.gameObject.name = "ObjPanel";
 	}
 }

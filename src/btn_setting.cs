@@ -22,11 +22,11 @@ public class btn_setting : MonoBehaviour {
 	void OnMouseUp(){
 		renderer.material.color = Color.white;
 		delAllGUIpanel();
-		Transform GUISetting = (Transform)Instantiate(MyPanel, 
+		Transform Panel = (Transform)Instantiate(MyPanel, 
 		new Vector3(0f,0.57f,-8.5f), Quaternion.identity);
 		// The GUIPanel tag lets later menu buttons remove it.
-		GUISetting.transform.tag = "GUIPanel";
-		GUISetting.gameObject.name = "SettingPanel";
+		Panel.transform.tag = "GUIPanel";
+		Panel.gameObject.name = "SettingPanel";
 	}
 
 }

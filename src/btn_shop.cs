@@ -22,10 +22,10 @@ public class btn_shop : MonoBehaviour {
 	void OnMouseUp(){
 		renderer.material.color = Color.white;
 		delAllGUIpanel();
-		Transform GUISetting = (Transform)Instantiate(MyPanel, 
+		Transform Panel = (Transform)Instantiate(MyPanel, 
 		new Vector3(0f,0.57f,-8.5f), Quaternion.identity);
 		// The tag makes it removable by the next panel button.
-		GUISetting.transform.tag = "GUIPanel";
-		GUISetting.gameObject.name = "ShopPanel";
+		Panel.transform.tag = "GUIPanel";
+		Panel.gameObject.name = "ShopPanel";
 	}
 }
